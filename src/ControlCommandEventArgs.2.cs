@@ -7,7 +7,7 @@ namespace Vector.CANoe.Multimedia
     #endregion
 
     /// <summary>Event args for for control command.</summary>
-    public class ControlCommandEventArgs : EventArgs
+    public partial class ControlCommandEventArgs : EventArgs
     {
         #region Constructors
 
@@ -17,6 +17,7 @@ namespace Vector.CANoe.Multimedia
         public ControlCommandEventArgs(ControlCommand command, object parameters)
         {
             // Parameters may be null; its type depends on the command.
+            this.mItemID = command;
             this.Command = command;
             this.Parameters = parameters;
         }

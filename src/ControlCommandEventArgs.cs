@@ -5,13 +5,13 @@ namespace Vector.CANoe.Multimedia
     /// <summary>
     /// Carries the clicked control command, fixed at construction.
     /// </summary>
-    public class ControlCommandEventArgs : EventArgs
+    public partial class ControlCommandEventArgs : EventArgs
     {
         private ControlCommand mItemID;
 
         internal ControlCommandEventArgs(ControlCommand itemID)
+            : this(itemID, null)
         {
-            mItemID = itemID;
         }
 
         public ControlCommand ControlCommand

@@ -5,10 +5,7 @@ using Vector.Common;
 using Vector.Common.Forms;
 using Vector.CANalyzer;
 using System.Windows.Forms;
-using Vector.Tooling.SmartWindows.Interaction;
 using Vector.Common.Utilities;
-using Vector.CANalyzer.Serialization.Serializer;
-using Vector.CANalyzer.Serialization.Xml.CANalyzerSettings.Configuration;
 using Vector.CANoe.Multimedia.Resources;
 using System.Linq;
 
@@ -640,14 +637,14 @@ namespace Vector.CANoe.Multimedia
             // 
             // mCreateNewVideoWindowToolStripMenuItem
             // 
-            this.mCreateNewVideoWindowToolStripMenuItem.Image = Properties.Resources.NewVideoWindow;
+            this.mCreateNewVideoWindowToolStripMenuItem.Image = MultimediaResources.NewVideoWindow;
             this.mCreateNewVideoWindowToolStripMenuItem.Name = "mCreateNewVideoWindowToolStripMenuItem";
             resources.ApplyResources(this.mCreateNewVideoWindowToolStripMenuItem, "mCreateNewVideoWindowToolStripMenuItem");
             this.mCreateNewVideoWindowToolStripMenuItem.Click += new System.EventHandler(this.OnAddToolStripMenuItemClick);
             // 
             // mRemoveVideoWindowToolStripMenuItem
             // 
-            this.mRemoveVideoWindowToolStripMenuItem.Image = Properties.Resources.DelVideoWindow;
+            this.mRemoveVideoWindowToolStripMenuItem.Image = MultimediaResources.DelVideoWindow;
             this.mRemoveVideoWindowToolStripMenuItem.Name = "mRemoveVideoWindowToolStripMenuItem";
             resources.ApplyResources(this.mRemoveVideoWindowToolStripMenuItem, "mRemoveVideoWindowToolStripMenuItem");
             this.mRemoveVideoWindowToolStripMenuItem.Click += new System.EventHandler(this.OnRemoveToolStripMenuItemClick);

@@ -74,13 +74,12 @@ namespace Vector.CANoe.Multimedia
 
                 ListViewHitTestInfo htinfo = HitTest(mPoint);
 
-                // Only hits on a label, an image or a sub-item label reach the base handler.
+                // Only hits on a label or an image reach the base handler.
                 switch (htinfo.Location)
                 {
                     case ListViewHitTestLocations.Label:
                     case ListViewHitTestLocations.StateImage:
                     case ListViewHitTestLocations.Image:
-                    case ListViewHitTestLocations.SubItemLabel:
                         break;
                     // Anywhere else the message is swallowed. The first selected item and the list
                     // take focus, and the selection stays as it is.

@@ -93,7 +93,7 @@ namespace Vector.CANoe.Multimedia
             // file sources. For other sources an empty name stays empty.
             if (String.IsNullOrEmpty(OnlineSourceName))
             {
-                if (OnlineVideoSource == InputVideoSource.eNoInput)
+                if (OnlineVideoSource == InputVideoSource.eNoVideoInput)
                 {
                     OnlineSourceName = Resources.MultimediaResources.VideoSourceNoVideo;
                 }

@@ -164,6 +164,8 @@ namespace Vector.CANoe.Multimedia
         /// <summary>Raise value changed.</summary>
         private void RaiseValueChanged()
         {
+            // A pending keyboard edit is reported once, on Enter or on focus loss, not on both.
+            this.mValueChangedByKeyboard = false;
             if (this.ValueChanged != null)
             {
                 this.ValueChanged(this, new EventArgs());

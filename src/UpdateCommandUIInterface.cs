@@ -6,11 +6,6 @@ namespace Vector.CANoe.Multimedia
 
     #endregion
 
-    /// <summary>Event args for update command ui.</summary>
-    public class UpdateCommandUIArgs : EventArgs
-    {
-    }
-
     /// <summary>Event will be triggered on change of window or log file configuration.</summary>
     /// <param name="sender">Sender of event.</param>
     /// <param name="e">Event args.</param>
