@@ -267,6 +267,8 @@ namespace Vector.CANoe.Multimedia
             switch (mIdleAction)
             {
                 case IdleAction.InvalidPageContent:
+                    // Reset before the message box, whose own message loop raises Idle again.
+                    mIdleAction = IdleAction.None;
                     MessageBox.Show(MultimediaResources.InvalidPage, MultimediaResources.VideoConfiguration, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     SelectActiveListViewItem();
                     break;

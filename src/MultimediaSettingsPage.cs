@@ -640,7 +640,7 @@ namespace Vector.CANoe.Multimedia
 				}
 
 				// Add extension if not there
-				if ( !mExamplePathString.EndsWith( RecorderFileExtension ) )
+				if ( !mExamplePathString.EndsWith( RecorderFileExtension, StringComparison.OrdinalIgnoreCase ) )
 				{
 					mExamplePathString += RecorderFileExtension;
 				}
@@ -648,7 +648,7 @@ namespace Vector.CANoe.Multimedia
 				// The extension is added to the stored name only, not to the text in the editor.
 				// For example, "Run1" is saved as "Run1.avi".
 				string pathToSaveInSettings = mPathEditRecordFile.Path;
-				if ( !pathToSaveInSettings.EndsWith( RecorderFileExtension ) )
+				if ( !pathToSaveInSettings.EndsWith( RecorderFileExtension, StringComparison.OrdinalIgnoreCase ) )
 				{
 					pathToSaveInSettings += RecorderFileExtension;
 				}

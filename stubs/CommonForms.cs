@@ -36,11 +36,20 @@ namespace Vector.Common.Forms
         }
     }
 
-    /// <summary>A container that paints its Text and Image as a title above its children.</summary>
+    /// <summary>
+    /// A container that paints its Text and Image as a title above its children. It can take the
+    /// focus (outside the tab order), so that focusing it validates the field that had it.
+    /// </summary>
     public class TitledGroup : Panel
     {
         private const int TitleHeight = 20;
         private Image mImage;
+
+        public TitledGroup()
+        {
+            SetStyle(ControlStyles.Selectable, true);
+            TabStop = false;
+        }
 
         public bool AutoSizeGroup { get; set; }
 
@@ -109,10 +118,16 @@ namespace Vector.Common.Forms
 
         public event EventHandler PathChanged;
 
+        /// <summary>Gets or sets the path; a set keeps the caret where it was.</summary>
         public string Path
         {
             get { return mText.Text; }
-            set { mText.Text = value; }
+            set
+            {
+                int caret = mText.SelectionStart;
+                mText.Text = value;
+                mText.SelectionStart = Math.Min(caret, mText.TextLength);
+            }
         }
 
         /// <summary>Gets or sets whether browsing picks a folder rather than a file.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -27,21 +28,46 @@ internal static class Ui
         return form;
     }
 
+    internal static void Pump()
+    {
+        for (int i = 0; i < 5; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+    }
+
+    internal static T Find<T>(Control parent, string name = null) where T : Control
+    {
+        return Descendants(parent).OfType<T>().First(c => name == null || c.Name == name);
+    }
+
     /// <summary>
     /// Shows form modally and runs the steps one by one in its message loop, which, unlike
-    /// DoEvents, pre-processes keys as the program's loop does; closes it after the last step.
+    /// DoEvents, pre-processes keys and raises Idle as the program's loop does. Message boxes are
+    /// closed before each step; returns their captions and texts. Cancels the form at the end.
     /// </summary>
-    internal static void Run(Form form, params Action[] steps)
+    internal static List<string> Run(Form form, params Action[] steps)
     {
+        var boxes = new List<string>();
         int next = 0;
         Exception failure = null;
         using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
         {
             timer.Tick += (sender, e) =>
             {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    // Mono's message box paints its text itself, so the text is read from its fields.
+                    var fields = box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string));
+                    boxes.Add(box.Text + ": " + string.Join("", fields.Select(f => f.GetValue(box))));
+                    box.Close();
+                    return;
+                }
                 if (failure != null || next == steps.Length)
                 {
                     timer.Stop();
+                    form.DialogResult = DialogResult.Cancel;
                     form.Close();
                     return;
                 }
@@ -61,20 +87,7 @@ internal static class Ui
         {
             ExceptionDispatchInfo.Capture(failure).Throw();
         }
-    }
-
-    internal static void Pump()
-    {
-        for (int i = 0; i < 5; i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-    }
-
-    internal static T Find<T>(Control parent, string name = null) where T : Control
-    {
-        return Descendants(parent).OfType<T>().First(c => name == null || c.Name == name);
+        return boxes;
     }
 
     /// <summary>Sends real key strokes (xdotool) to control, which takes the focus first; the message loop takes them.</summary>
@@ -95,30 +108,7 @@ internal static class Ui
         Pump();
     }
 
-    /// <summary>Runs action, closing the message boxes it shows; returns their texts.</summary>
-    internal static string[] WithMessageBoxes(Action action)
-    {
-        var texts = new System.Collections.Generic.List<string>();
-        using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-        {
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    // Mono's message box paints its text itself, so the text is read from its fields.
-                    var fields = box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string));
-                    texts.Add(box.Text + ": " + string.Join(" ", fields.Select(f => f.GetValue(box))));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            action();
-            Pump();
-        }
-        return texts.ToArray();
-    }
-
-    private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+    private static IEnumerable<Control> Descendants(Control parent)
     {
         return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }

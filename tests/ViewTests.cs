@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -27,6 +28,22 @@ public class ViewTests
     private ToolStrip Panel
     {
         get { return mWrapper.Control.Controls.OfType<ToolStrip>().First(strip => !(strip is StatusStrip)); }
+    }
+
+    [Fact]
+    public void HostShowsTheViewWithItsPanelTheNestedVideoAndTheStatusBar()
+    {
+        using (var host = new MainWindow(false))
+        {
+            host.Show();
+            Ui.Pump();
+            Control view = host.Wrapper.Control;
+
+            Assert.Contains(view, host.Controls.Cast<Control>());
+            Assert.Equal(11, view.Controls.OfType<ToolStrip>().First(strip => !(strip is StatusStrip)).Items.Count);
+            Assert.Equal(DockStyle.Fill, Ui.Find<VideoStandIn>(view).Dock);
+            Assert.Equal("Ready", view.Controls.OfType<StatusStrip>().Single().Items[0].Text);
+        }
     }
 
     [Fact]
@@ -185,7 +202,7 @@ public class ViewTests
     }
 
     [Fact]
-    public void ProgressDialogClampsItsProgressAndAbortEndsIt()
+    public void ProgressDialogClampsItsProgressAndOnlyAbortEndsIt()
     {
         using (var dialog = new MultimediaBackgroundTaskProgressDialog())
         {
@@ -201,6 +218,8 @@ public class ViewTests
 
             Ui.Find<Button>(dialog).PerformClick();
             Assert.Equal(DialogResult.Abort, dialog.DialogResult);
+            var frame = (CreateParams)typeof(Form).GetProperty("CreateParams", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            Assert.Equal(0x200, frame.ClassStyle & 0x200);
         }
     }
 }

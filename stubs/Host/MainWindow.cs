@@ -159,7 +159,14 @@ namespace Host
             using (var progress = new MultimediaBackgroundTaskProgressDialog())
             using (var worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true })
             {
-                worker.DoWork += (sender, e) => e.Cancel = !CopyFile(worker, source, target);
+                worker.DoWork += (sender, e) =>
+                {
+                    e.Cancel = !CopyFile(worker, source, target);
+                    if (e.Cancel)
+                    {
+                        File.Delete(target);
+                    }
+                };
                 worker.ProgressChanged += (sender, e) => progress.SetProgress(e.ProgressPercentage);
                 worker.RunWorkerCompleted += (sender, e) =>
                 {
@@ -169,7 +176,7 @@ namespace Host
                     }
                 };
                 worker.RunWorkerAsync();
-                if (progress.ShowDialog(this) == DialogResult.Abort)
+                if (progress.ShowDialog(this) != DialogResult.OK)
                 {
                     worker.CancelAsync();
                     return "Import aborted";
