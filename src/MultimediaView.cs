@@ -15,7 +15,6 @@ namespace Vector.CANoe.Multimedia
         private ComponentWrapper mWrapper;
         private ToolStrip mControlPanel;
         private ToolStripNumericUpDownItem mOffset;
-        private StatusStrip mStatusBar;
         private ToolStripStatusLabel mStatusLabel;
         private Control mNestedControl;
 
@@ -51,12 +50,12 @@ namespace Vector.CANoe.Multimedia
             }
 
             mStatusLabel = new ToolStripStatusLabel();
-            mStatusBar = new StatusStrip();
-            mStatusBar.ShowItemToolTips = true;
-            mStatusBar.Items.Add(mStatusLabel);
+            var statusBar = new StatusStrip();
+            statusBar.ShowItemToolTips = true;
+            statusBar.Items.Add(mStatusLabel);
 
             Controls.Add(mControlPanel);
-            Controls.Add(mStatusBar);
+            Controls.Add(statusBar);
         }
 
         /// <summary>
