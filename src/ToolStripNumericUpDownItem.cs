@@ -164,7 +164,7 @@ namespace Vector.CANoe.Multimedia
         /// <summary>Raise value changed.</summary>
         private void RaiseValueChanged()
         {
-            // A pending keyboard edit is reported once, on Enter or on focus loss, not on both.
+            // A pending keyboard edit is reported once: a second Enter or a later focus loss raises nothing.
             this.mValueChangedByKeyboard = false;
             if (this.ValueChanged != null)
             {

@@ -77,6 +77,7 @@ public class ViewTests
                 () => Ui.Keys(text, "type 12"),
                 () => Assert.Empty(mClicked),
                 () => Ui.Keys(text, "key Return"),
+                () => Ui.Keys(text, "key Return"),
                 () => elsewhere.Focus(),
                 () => Ui.Keys(text, "type 3"),
                 () => elsewhere.Focus(),
