@@ -7,10 +7,10 @@ namespace Vector.CANoe.Multimedia
     /// </summary>
     public partial class ControlCommandEventArgs : EventArgs
     {
-        private ControlCommand mItemID;
+        private ControlCommand mControlCommand;
 
-        internal ControlCommandEventArgs(ControlCommand itemID)
-            : this(itemID, null)
+        internal ControlCommandEventArgs(ControlCommand controlCommand)
+            : this(controlCommand, null)
         {
         }
 
@@ -18,7 +18,7 @@ namespace Vector.CANoe.Multimedia
         {
             get
             {
-                return mItemID;
+                return mControlCommand;
             }
         }
     }

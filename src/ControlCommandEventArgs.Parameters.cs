@@ -6,7 +6,7 @@ namespace Vector.CANoe.Multimedia
 
     #endregion
 
-    /// <summary>Event args for for control command.</summary>
+    /// <summary>Event args for control command.</summary>
     public partial class ControlCommandEventArgs : EventArgs
     {
         #region Constructors
@@ -17,7 +17,7 @@ namespace Vector.CANoe.Multimedia
         public ControlCommandEventArgs(ControlCommand command, object parameters)
         {
             // Parameters may be null; its type depends on the command.
-            this.mItemID = command;
+            this.mControlCommand = command;
             this.Command = command;
             this.Parameters = parameters;
         }
