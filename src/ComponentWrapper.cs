@@ -19,7 +19,7 @@ namespace Vector.CANoe.Multimedia
     {
         private IApplication mApp;
         private IMultimediaControlProxy mMultimediaControlProxy;
-        private Multimedia.MultimediaView mMultimediaView;
+        private MultimediaView mMultimediaView;
         public event ControlCommandClickedHandler ControlCommandClicked;
         public event UpdateUICommandHandler UpdateUICommand;
 
@@ -73,7 +73,7 @@ namespace Vector.CANoe.Multimedia
             {
                 if (mMultimediaView == null)
                 {
-                    mMultimediaView = new Multimedia.MultimediaView(this, mApp);
+                    mMultimediaView = new MultimediaView(this, mApp);
                 }
                 return mMultimediaView;
             }
@@ -155,7 +155,7 @@ namespace Vector.CANoe.Multimedia
         {
             if (mApp != null)
             {
-                mApp.ShowHelp(32233);
+                mApp.ShowHelp(MultimediaConfigurator.cHelpID);
             }
         }
     }

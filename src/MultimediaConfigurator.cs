@@ -49,7 +49,7 @@ namespace Vector.CANoe.Multimedia
             SwitchToNewPage
         }
 
-        private const int cHelpID = 32233;
+        internal const int cHelpID = 32233;
 
         private const string MMWConfiguratorName = "Configuration.IOHardwareVideo";
 
@@ -57,7 +57,7 @@ namespace Vector.CANoe.Multimedia
 
         private IdleAction mIdleAction;
 
-        private Vector.CANalyzer.IApplication mApplication;
+        private IApplication mApplication;
 
         private IMultimediaConfigurator mConfigurator;
 
@@ -98,7 +98,7 @@ namespace Vector.CANoe.Multimedia
         private System.Windows.Forms.ToolStripMenuItem mCreateNewVideoWindowToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mRemoveVideoWindowToolStripMenuItem;
 
-        public MultimediaConfigurator(Vector.CANalyzer.IApplication app, IMultimediaConfigurator nativeConfigurator, MultimediaSettings settings)
+        public MultimediaConfigurator(IApplication app, IMultimediaConfigurator nativeConfigurator, MultimediaSettings settings)
         {
             DialogCommandName = MMWConfiguratorName;
 
@@ -138,13 +138,11 @@ namespace Vector.CANoe.Multimedia
         }
 
         /// <summary>
-        /// Only an application that can be cast to IApplication can report IsCANoePex. Any other
-        /// application counts as not restricted.
+        /// Without an application the dialog counts as not restricted.
         /// </summary>
         private bool IsPex()
         {
-            var app = mApplication as IApplication;
-            if (app != null && app.IsCANoePex)
+            if (mApplication != null && mApplication.IsCANoePex)
             {
                 return true;
             }
