@@ -67,12 +67,12 @@ namespace Vector.CANoe.Multimedia
             {
                 // LParam packs client coordinates with x in the low 16 bits and y in the high 16
                 // bits. For example, 0x00C80064 gives x 100, y 200.
-                int mXPos = (int)m.LParam & 0xffff;
-                int mYPos = (int)m.LParam >> 16;
+                int xPos = (int)m.LParam & 0xffff;
+                int yPos = (int)m.LParam >> 16;
 
-                Point mPoint = new Point(mXPos, mYPos);
+                Point point = new Point(xPos, yPos);
 
-                ListViewHitTestInfo htinfo = HitTest(mPoint);
+                ListViewHitTestInfo htinfo = HitTest(point);
 
                 // Only hits on a label or an image reach the base handler.
                 switch (htinfo.Location)
