@@ -7,7 +7,6 @@ namespace Vector.CANoe.Multimedia
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
 
-    using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
 
     #endregion
@@ -18,7 +17,7 @@ namespace Vector.CANoe.Multimedia
     {
         #region Fields
 
-        /// <summary>Extended sping edit.</summary>
+        /// <summary>Extended spin edit.</summary>
         private SpinEditExtended mSpinEdit;
 
         /// <summary>True if value is changed by keyboard.</summary>
@@ -55,7 +54,7 @@ namespace Vector.CANoe.Multimedia
         }
 
         /// <summary>Dispose.</summary>
-        /// <param name="disposing">Is dispopsing.</param>
+        /// <param name="disposing">Is disposing.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -108,7 +107,7 @@ namespace Vector.CANoe.Multimedia
                 return;
             }
 
-            // If enter key is pressed raisethe value changed event
+            // If enter key is pressed raise the value changed event
             if ((e.KeyData == Keys.Enter) || (e.KeyData == Keys.Return))
             {
                 this.RaiseValueChanged();
@@ -154,7 +153,7 @@ namespace Vector.CANoe.Multimedia
                 return;
             }
 
-            // Tiggers the value changed event
+            // Triggers the value changed event
             this.mValueChangedByKeyboard = false;
             // Arrow clicks and other non-keyboard changes raise at once and drop any pending
             // keyboard mark.
@@ -181,22 +180,20 @@ namespace Vector.CANoe.Multimedia
         {
             get
             {
-                var control = (SpinEdit)this.Control;
-
                 // The spin edit holds a decimal, which can exceed the int range; it is clamped so
                 // decimal.ToInt32 never throws, e.g. 3000000000 reads as int.MaxValue.
-                if (control.Value > int.MaxValue)
+                if (this.mSpinEdit.Value > int.MaxValue)
                 {
                     return int.MaxValue;
                 }
 
-                if (control.Value < int.MinValue)
+                if (this.mSpinEdit.Value < int.MinValue)
                 {
                     return int.MinValue;
                 }
 
                 // decimal.ToInt32 drops the fraction, so 2.9 reads as 2 and -2.9 as -2.
-                return decimal.ToInt32(control.Value);
+                return decimal.ToInt32(this.mSpinEdit.Value);
             }
 
             set
@@ -206,8 +203,7 @@ namespace Vector.CANoe.Multimedia
                     // The flag is set before the write and cleared in finally, so it never stays
                     // set after an exception and suppresses later user changes.
                     this.mValueChangingBySet = true;
-                    var control = (SpinEdit)this.Control;
-                    control.Value = Convert.ToDecimal(value);
+                    this.mSpinEdit.Value = value;
                 }
                 finally
                 {
