@@ -67,7 +67,7 @@ namespace Vector.CANoe.Multimedia
 				// Camera items use Value 3 + cameraID so they never overlap the enum values below
 				// 3. For example, camera 2 gets Value 5, which OnlineSource decodes back to device
 				// 2.
-				base.Value = 3 + cameraID;
+				base.Value = ( int ) InputVideoSource.eVideoCamera + cameraID;
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace Vector.CANoe.Multimedia
 
 		#endregion
 
-		#region Private memebers
+		#region Private members
 		/// <summary>
 		/// Static, so the preview checkbox state is shared by every settings page and carries over
 		/// to the next window opened.
@@ -132,7 +132,7 @@ namespace Vector.CANoe.Multimedia
 
 		#endregion
 
-		#region UpdteWindowSetting
+		#region UpdateWindowSetting
 
 				/// <summary>
 				/// Loads one window's settings into the controls. The controls are filled under
@@ -561,7 +561,7 @@ namespace Vector.CANoe.Multimedia
 			// to show up after typing a character that causes exception in the folder validation code (e.g. special characters).
 			if ( !string.IsNullOrEmpty( mPathEditRecordFolder.Path ) )
 			{
-				string folder = string.Copy( mPathEditRecordFolder.Path );
+				string folder = mPathEditRecordFolder.Path;
 				if ( !folder.EndsWith( @"\" ) )
 				{
 					folder += @"\";
@@ -837,7 +837,7 @@ namespace Vector.CANoe.Multimedia
 				return ignoreEmptyPath;
 			}
 			
-			// Example Path is also acceptable while editing the path
+			// A bare extension has no file name
 			if( path.Equals( RecorderFileExtension, StringComparison.OrdinalIgnoreCase ) )
 			{
 				return false;
@@ -866,7 +866,7 @@ namespace Vector.CANoe.Multimedia
 				/// </summary>
 				private String CleanFileName( String filename )
 		{
-			String fileResult = String.Copy( filename );
+			String fileResult = filename;
 
 			// Replace the '/' by '\' because FileInfo doesn't like '/' - see BIT-1121865
 			fileResult = fileResult.Replace( '/', '\\' );
@@ -900,7 +900,7 @@ namespace Vector.CANoe.Multimedia
 				private void EndLockPreviewUpdate()
 		{
 			// Clamped at 0, so an unmatched End call cannot drive the counter negative.
-			mLockPreviewUpdate = Math.Max( 0, mLockPreviewUpdate -= 1 );
+			mLockPreviewUpdate = Math.Max( 0, mLockPreviewUpdate - 1 );
 			// With no video input, the preview stays off.
 			if ( mLockPreviewUpdate == 0 && mWindowSettings.OnlineVideoSource != InputVideoSource.eNoVideoInput )
 			{
@@ -1040,8 +1040,7 @@ namespace Vector.CANoe.Multimedia
 				/// </summary>
 				private void UpdateFieldCodes()
 		{
-			INativeFieldCodeProvider fieldCodeProvieder = mWindowSettings.GetFieldCodeProvider();
-			mPathEditRecordFile.SetNativeFieldCodeProvider( fieldCodeProvieder );
+			mPathEditRecordFile.SetNativeFieldCodeProvider( mWindowSettings.GetFieldCodeProvider() );
 		}
 
 				private void InitializeOnlineVideoSourceComboBoxItems()
@@ -1177,14 +1176,14 @@ namespace Vector.CANoe.Multimedia
 				{
 					return ( int ) mWindowSettings.OnlineVideoSource;
 				}
-				return 3 + mWindowSettings.SelectedVideoDevice;
+				return ( int ) InputVideoSource.eVideoCamera + mWindowSettings.SelectedVideoDevice;
 			}
 			set
 			{
-				if ( value >= 3 )
+				if ( value >= ( int ) InputVideoSource.eVideoCamera )
 				{
 					mWindowSettings.OnlineVideoSource = InputVideoSource.eVideoCamera;
-					mWindowSettings.SelectedVideoDevice = value - 3;
+					mWindowSettings.SelectedVideoDevice = value - ( int ) InputVideoSource.eVideoCamera;
 				}
 				else
 				{
