@@ -74,7 +74,7 @@ namespace Vector.CANoe.Multimedia
 		#endregion
 		#region Constants
 
-				private const string RecorderFileExtension = ".avi";
+		private const string RecorderFileExtension = ".avi";
 		
 		private const string RecorderFileDefaultExample = "Video.avi";
 		private const string LoggingFileFieldCode = "{LoggingFile}";
@@ -88,7 +88,7 @@ namespace Vector.CANoe.Multimedia
 		/// </summary>
 		private static bool sShowPreview = true;
 
-				internal IApplication Application { private get; set; }
+		internal IApplication Application { private get; set; }
 
 		private readonly MultimediaSettings mAllWindowSettings;
 		private MultimediaWindowConfig mWindowSettings;
@@ -114,7 +114,7 @@ namespace Vector.CANoe.Multimedia
 
 		#region Constructors and Destructor
 
-				public MultimediaSettingsPage( MultimediaSettings settings )
+		public MultimediaSettingsPage( MultimediaSettings settings )
 		{
 			mAllWindowSettings = settings;
 			InitializeComponent();
@@ -126,21 +126,21 @@ namespace Vector.CANoe.Multimedia
 
 		#region Events
 
-				internal event EventHandler WindowNameChanged;
+		internal event EventHandler WindowNameChanged;
 		
-				internal event EventHandler VideoSourceChanged;
+		internal event EventHandler VideoSourceChanged;
 
 		#endregion
 
 		#region UpdateWindowSetting
 
-				/// <summary>
-				/// Loads one window's settings into the controls. The controls are filled under
-				/// mUpdateLock so their change events do not write half-restored values back. The
-				/// Apply calls run only after the lock is released, because they push the restored
-				/// state to the devices and the preview.
-				/// </summary>
-				internal void UpdateWindowSettings( MultimediaWindowConfig windowSettings )
+		/// <summary>
+		/// Loads one window's settings into the controls. The controls are filled under
+		/// mUpdateLock so their change events do not write half-restored values back. The
+		/// Apply calls run only after the lock is released, because they push the restored
+		/// state to the devices and the preview.
+		/// </summary>
+		internal void UpdateWindowSettings( MultimediaWindowConfig windowSettings )
 		{
 			mWindowSettings = windowSettings;
 
@@ -200,12 +200,12 @@ namespace Vector.CANoe.Multimedia
 
 		#region PageClosing
 
-				/// <summary>
-				/// Moving focus off the edited control raises its Validated event before the full
-				/// check runs. Returns false to keep the page open while errors remain. The preview
-				/// is stopped only when the page is allowed to close.
-				/// </summary>
-				internal bool OnPageClosing()
+		/// <summary>
+		/// Moving focus off the edited control raises its Validated event before the full
+		/// check runs. Returns false to keep the page open while errors remain. The preview
+		/// is stopped only when the page is allowed to close.
+		/// </summary>
+		internal bool OnPageClosing()
 		{
 			mTitledGroupGeneral.Focus();
 			// A deleted window skips validation so it can always be closed.
@@ -221,11 +221,11 @@ namespace Vector.CANoe.Multimedia
 
 		#region PageDelete
 
-				/// <summary>
-				/// Marks the window deleted first, so OnPageClosing bypasses validation and only
-				/// stops the preview.
-				/// </summary>
-				internal void Delete()
+		/// <summary>
+		/// Marks the window deleted first, so OnPageClosing bypasses validation and only
+		/// stops the preview.
+		/// </summary>
+		internal void Delete()
 		{
 			mWindowSettings.Deleted = true;
 			OnPageClosing();
@@ -237,7 +237,7 @@ namespace Vector.CANoe.Multimedia
 
 		#region ComboBox Selection changes
 
-				private void mImageComboOnlineVideoSource_SelectedIndexChanged( object sender, EventArgs e )
+		private void mImageComboOnlineVideoSource_SelectedIndexChanged( object sender, EventArgs e )
 		{
 			VideoSourceComboBoxItem selectedItem = mImageComboOnlineVideoSource.SelectedItem as VideoSourceComboBoxItem;
 			if ( selectedItem == null )
@@ -282,7 +282,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void mImageComboOnlineAudioSource_SelectedIndexChanged( object sender, EventArgs e )
+		private void mImageComboOnlineAudioSource_SelectedIndexChanged( object sender, EventArgs e )
 		{
 			ImageComboBoxItem selectedItem = mImageComboOnlineAudioSource.SelectedItem as ImageComboBoxItem;
 			if ( selectedItem == null )
@@ -301,7 +301,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void mImageComboCompressor_SelectedIndexChanged( object sender, EventArgs e )
+		private void mImageComboCompressor_SelectedIndexChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -319,7 +319,7 @@ namespace Vector.CANoe.Multimedia
 		#endregion
 		#region TextBox text changes
 
-				private void mTxtMultimediaWindowName_TextChanged( object sender, EventArgs e )
+		private void mTxtMultimediaWindowName_TextChanged( object sender, EventArgs e )
 		{
 			// Update window name in settings.
 			if ( !mUpdateLock )
@@ -336,7 +336,7 @@ namespace Vector.CANoe.Multimedia
 
 		#region CheckBoxes checked changes
 
-				private void mCBRecorderActive_CheckedChanged( object sender, EventArgs e )
+		private void mCBRecorderActive_CheckedChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -350,7 +350,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void mCBStartRecordOnMeasurementStart_CheckedChanged( object sender, EventArgs e )
+		private void mCBStartRecordOnMeasurementStart_CheckedChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -362,7 +362,7 @@ namespace Vector.CANoe.Multimedia
 
 		#region PathEdit changes
 
-				private void mPathEditOnlineFile_PathChanged( object sender, EventArgs e )
+		private void mPathEditOnlineFile_PathChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -371,7 +371,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void mPathEditRecordFile_PathChanged( object sender, EventArgs e )
+		private void mPathEditRecordFile_PathChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -379,7 +379,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void mPathEditRecordFolder_PathChanged( object sender, EventArgs e )
+		private void mPathEditRecordFolder_PathChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -391,7 +391,7 @@ namespace Vector.CANoe.Multimedia
 
 		#region Numeric changes
 
-				private void mNumSyncOffset_EditValueChanged( object sender, EventArgs e )
+		private void mNumSyncOffset_EditValueChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -400,7 +400,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void mNumPreTriggerTime_EditValueChanged( object sender, EventArgs e )
+		private void mNumPreTriggerTime_EditValueChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -410,7 +410,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void mNumPostTriggerTime_EditValueChanged( object sender, EventArgs e )
+		private void mNumPostTriggerTime_EditValueChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -422,7 +422,7 @@ namespace Vector.CANoe.Multimedia
 
 		#region Preview checkbox
 
-				private void mCBDisplayPreview_CheckedChanged( object sender, EventArgs e )
+		private void mCBDisplayPreview_CheckedChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -437,29 +437,29 @@ namespace Vector.CANoe.Multimedia
 
 		#region Button clicks
 
-				private void mBtVideoProperties_Click( object sender, EventArgs e )
+		private void mBtVideoProperties_Click( object sender, EventArgs e )
 		{
 			mWindowSettings.ConfigureVideoDevice( Handle, false );
 		}
 
-				private void mBtVideoStream_Click( object sender, EventArgs e )
+		private void mBtVideoStream_Click( object sender, EventArgs e )
 		{
 			mWindowSettings.ConfigureVideoDevice( Handle, true );
 		}
 
-				private void mBtAudioProperties_Click( object sender, EventArgs e )
+		private void mBtAudioProperties_Click( object sender, EventArgs e )
 		{
 			mWindowSettings.ConfigureAudioDevice( Handle );
 		}
 
-				private void mBtCompressorProperties_Click( object sender, EventArgs e )
+		private void mBtCompressorProperties_Click( object sender, EventArgs e )
 		{
 			mWindowSettings.ConfigureVideoCodec( Handle );
 		}
 
 		#endregion
 		
-				private void mImageComboLoggingBlock_SelectedIndexChanged( object sender, EventArgs e )
+		private void mImageComboLoggingBlock_SelectedIndexChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -469,16 +469,16 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void mLblFilePathExample_SizeChanged( object sender, EventArgs e )
+		private void mLblFilePathExample_SizeChanged( object sender, EventArgs e )
 		{
 			RecalculateShortenedExamplePath();
 		}
 
-				/// <summary>
-				/// Wired only to mRBVideoTrigger. Because the two radio buttons toggle together,
-				/// this one event covers switching in both directions.
-				/// </summary>
-				private void RecorderTriggerChanged( object sender, EventArgs e )
+		/// <summary>
+		/// Wired only to mRBVideoTrigger. Because the two radio buttons toggle together,
+		/// this one event covers switching in both directions.
+		/// </summary>
+		private void RecorderTriggerChanged( object sender, EventArgs e )
 		{
 			if ( !mUpdateLock )
 			{
@@ -488,7 +488,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void AnyControl_Validated(object sender, EventArgs e)
+		private void AnyControl_Validated(object sender, EventArgs e)
 		{
 			ValidateInput(false);
 		}
@@ -499,12 +499,12 @@ namespace Vector.CANoe.Multimedia
 
 		#region Input validation
 
-				/// <summary>
-				/// A quick check runs on each edit and tolerates empty paths. A full check runs on
-				/// close, additionally requires a window name, and checks conflicts with other
-				/// windows. Returns true without checking while mUpdateLock is set.
-				/// </summary>
-				private bool ValidateInput( bool fullValidation = false )
+		/// <summary>
+		/// A quick check runs on each edit and tolerates empty paths. A full check runs on
+		/// close, additionally requires a window name, and checks conflicts with other
+		/// windows. Returns true without checking while mUpdateLock is set.
+		/// </summary>
+		private bool ValidateInput( bool fullValidation = false )
 		{
 			if ( mUpdateLock )
 			{
@@ -632,7 +632,7 @@ namespace Vector.CANoe.Multimedia
 				if ( !string.IsNullOrEmpty( recorderFileValidationResult.ResolvedString ) && 
 					 !recorderFileValidationResult.ResolvedString.Equals( RecorderFileExtension, StringComparison.OrdinalIgnoreCase ) )
 				{
-                    mExamplePathString = recorderFileValidationResult.ResolvedString;
+					mExamplePathString = recorderFileValidationResult.ResolvedString;
 				}
 				else
 				{
@@ -664,16 +664,16 @@ namespace Vector.CANoe.Multimedia
 			return result;
 		}
 
-				/// <summary>
-				/// A dummy "C:\" root is added so the path shortener has a drive to keep. Its
-				/// measured width is passed in, and the root is stripped again before display.
-				/// </summary>
-				private void RecalculateShortenedExamplePath()
+		/// <summary>
+		/// A dummy "C:\" root is added so the path shortener has a drive to keep. Its
+		/// measured width is passed in, and the root is stripped again before display.
+		/// </summary>
+		private void RecalculateShortenedExamplePath()
 		{
 			string tmpBasePath = "C:" + Path.DirectorySeparatorChar;
 			int basePathWidth = TextMeasurement.GetTextWidth( tmpBasePath, mLblFilePathExample.Font );
 			string tmpPath = tmpBasePath + mExamplePathString;
-            
+
 			string shortenedPath = PathUtil.GetShortenedPath( tmpPath, mLblFilePathExample.Font, mLblFilePathExample.Width, false, basePathWidth );
 			shortenedPath = shortenedPath.Replace( tmpBasePath, "" );
 
@@ -685,12 +685,12 @@ namespace Vector.CANoe.Multimedia
 
 		#region Check4UniqueRecorderFile
 
-				/// <summary>
-				/// Compares names after field codes are resolved, ignoring case, so two templates
-				/// that expand to the same file collide. Only other, non-deleted windows with an
-				/// active recorder count. Reports the first conflicting window's name.
-				/// </summary>
-				private bool IsRecorderFileUnique( out string windowName )
+		/// <summary>
+		/// Compares names after field codes are resolved, ignoring case, so two templates
+		/// that expand to the same file collide. Only other, non-deleted windows with an
+		/// active recorder count. Reports the first conflicting window's name.
+		/// </summary>
+		private bool IsRecorderFileUnique( out string windowName )
 		{
 			windowName = string.Empty;
 			INativeFieldCodeProvider thisFieldCodeProvider = mWindowSettings.GetFieldCodeProvider();
@@ -712,11 +712,11 @@ namespace Vector.CANoe.Multimedia
 			return true;
 		}
 
-				/// <summary>
-				/// Fails when the chosen source file equals the recorder file of any non-deleted
-				/// active recorder. The comparison uses the raw, unresolved recorder string.
-				/// </summary>
-				private bool IsInputSourceNoRecorderFile( out string windowName )
+		/// <summary>
+		/// Fails when the chosen source file equals the recorder file of any non-deleted
+		/// active recorder. The comparison uses the raw, unresolved recorder string.
+		/// </summary>
+		private bool IsInputSourceNoRecorderFile( out string windowName )
 		{
 			windowName = string.Empty;
 			foreach ( MultimediaWindowConfig window in mAllWindowSettings.MultimediaWindows )
@@ -730,11 +730,11 @@ namespace Vector.CANoe.Multimedia
 			return true;
 		}
 
-				/// <summary>
-				/// Checks the reverse case: this window's recorder file must not be another
-				/// window's video file source.
-				/// </summary>
-				private bool IsRecorderFileNoInputSource( out string windowName )
+		/// <summary>
+		/// Checks the reverse case: this window's recorder file must not be another
+		/// window's video file source.
+		/// </summary>
+		private bool IsRecorderFileNoInputSource( out string windowName )
 		{
 			windowName = string.Empty;
 			foreach( MultimediaWindowConfig window in mAllWindowSettings.MultimediaWindows )
@@ -752,11 +752,11 @@ namespace Vector.CANoe.Multimedia
 
 		#region Validate Forms
 
-				/// <summary>
-				/// FileInfo throws on malformed paths, so every exception counts as invalid rather
-				/// than escaping to the UI. Only the listed extensions are accepted, ignoring case.
-				/// </summary>
-				private bool IsSourceFilePathValid( string path, bool checkExisting, bool ignoreEmptyPath )
+		/// <summary>
+		/// FileInfo throws on malformed paths, so every exception counts as invalid rather
+		/// than escaping to the UI. Only the listed extensions are accepted, ignoring case.
+		/// </summary>
+		private bool IsSourceFilePathValid( string path, bool checkExisting, bool ignoreEmptyPath )
 		{
 			// Empty path is acceptable while editing the path.
 			if ( ignoreEmptyPath && string.IsNullOrEmpty( path ) )
@@ -801,10 +801,10 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				/// <summary>
-				/// An empty path yields ignoreEmptyPath. A malformed path yields false.
-				/// </summary>
-				private bool IsSourceFolderPathValid( string path, bool ignoreEmptyPath )
+		/// <summary>
+		/// An empty path yields ignoreEmptyPath. A malformed path yields false.
+		/// </summary>
+		private bool IsSourceFolderPathValid( string path, bool ignoreEmptyPath )
 		{
 			// Empty path is acceptable while editing the path.
 			if ( string.IsNullOrEmpty( path ) )
@@ -824,12 +824,12 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				/// <summary>
-				/// No extension is accepted, because ".avi" is appended when saving. Any other
-				/// extension than ".avi" is rejected. A bare ".avi" fails because it has no file
-				/// name.
-				/// </summary>
-				private bool IsDestinationFilePathValid( string path, bool ignoreEmptyPath )
+		/// <summary>
+		/// No extension is accepted, because ".avi" is appended when saving. Any other
+		/// extension than ".avi" is rejected. A bare ".avi" fails because it has no file
+		/// name.
+		/// </summary>
+		private bool IsDestinationFilePathValid( string path, bool ignoreEmptyPath )
 		{
 			// Empty path is acceptable while editing the path.
 			if ( string.IsNullOrEmpty( path ) )
@@ -847,7 +847,7 @@ namespace Vector.CANoe.Multimedia
 			try
 			{
 				FileInfo file = new FileInfo( path );
-      
+
 				//Extension not empty - File must have .avi extension
 				return string.IsNullOrWhiteSpace( file.Extension ) || file.Extension.Equals( RecorderFileExtension, StringComparison.OrdinalIgnoreCase );
 			}
@@ -860,11 +860,11 @@ namespace Vector.CANoe.Multimedia
 		#endregion
 
 
-				/// <summary>
-				/// Normalizes a file name. For example, "/a//b/ " becomes "\a\\b\ " after the slash
-				/// replace, "a\\b" after the trim, and "a\b" after collapsing.
-				/// </summary>
-				private String CleanFileName( String filename )
+		/// <summary>
+		/// Normalizes a file name. For example, "/a//b/ " becomes "\a\\b\ " after the slash
+		/// replace, "a\\b" after the trim, and "a\b" after collapsing.
+		/// </summary>
+		private String CleanFileName( String filename )
 		{
 			String fileResult = filename;
 
@@ -872,23 +872,23 @@ namespace Vector.CANoe.Multimedia
 			fileResult = fileResult.Replace( '/', '\\' );
 
 			// Trim all '\' in Path-Strings. This is only needed for FileInfo or any other library Validation, because
-            //    for Pathes like: "..\\\\bd" they making parent folders as we see in https://learn.microsoft.com/dotnet/standard/io/file-path-formats - see BIT-1121869
-            // Trim all '/' in Path-Strings - see BIT-1121865
+			//    for Pathes like: "..\\\\bd" they making parent folders as we see in https://learn.microsoft.com/dotnet/standard/io/file-path-formats - see BIT-1121869
+			// Trim all '/' in Path-Strings - see BIT-1121865
 			// Trim all ' ' in Path-Strings - see BIT-1121868
 			fileResult = fileResult.Trim( new char[] { '\\', '/', ' ' } );
 
-            // Replace all 2 or more occurences of '\' by 1 - see BIT-1121868
-            fileResult = Regex.Replace( fileResult, @"\\{2,}", @"\" );
-            
+			// Replace all 2 or more occurences of '\' by 1 - see BIT-1121868
+			fileResult = Regex.Replace( fileResult, @"\\{2,}", @"\" );
+
 
 			return fileResult;
 		}
 
-				/// <summary>
-				/// Call in pairs with EndLockPreviewUpdate. Device changes are made while the
-				/// preview is stopped.
-				/// </summary>
-				private void BeginLockPreviewUpdate()
+		/// <summary>
+		/// Call in pairs with EndLockPreviewUpdate. Device changes are made while the
+		/// preview is stopped.
+		/// </summary>
+		private void BeginLockPreviewUpdate()
 		{
 			if ( mLockPreviewUpdate == 0 )
 			{
@@ -897,7 +897,7 @@ namespace Vector.CANoe.Multimedia
 			mLockPreviewUpdate++;
 		}
 
-				private void EndLockPreviewUpdate()
+		private void EndLockPreviewUpdate()
 		{
 			// Clamped at 0, so an unmatched End call cannot drive the counter negative.
 			mLockPreviewUpdate = Math.Max( 0, mLockPreviewUpdate - 1 );
@@ -909,7 +909,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void ApplyOnlineVideoSettings( bool deviceChanged )
+		private void ApplyOnlineVideoSettings( bool deviceChanged )
 		{
 			BeginLockPreviewUpdate();
 
@@ -931,7 +931,7 @@ namespace Vector.CANoe.Multimedia
 			// Nothing after this line!
 		}
 
-				private void ApplyOnlineAudioSettings( bool forceApply )
+		private void ApplyOnlineAudioSettings( bool forceApply )
 		{
 			// Check if the audio device selection is enabled.
 			bool audioEnabled = ( mWindowSettings.OnlineVideoSource == InputVideoSource.eVideoCamera );
@@ -953,14 +953,14 @@ namespace Vector.CANoe.Multimedia
 			mBtAudioProperties.Enabled = enableAudioProps;
 		}
 
-				private void ApplyVideoCodecSettings()
+		private void ApplyVideoCodecSettings()
 		{
 			bool enable = false;
 			mWindowSettings.SetCfgDialogVideoCompressor( mWindowSettings.SelectedCompressor, ref enable );
 			mBtCompressorProperties.Enabled = enable;
 		}
 
-				private void ApplyRecorderTriggerSettings( bool adjustPath )
+		private void ApplyRecorderTriggerSettings( bool adjustPath )
 		{
 			// Logging-block mode is derived from the video radio button, so the two radios must
 			// stay mutually exclusive.
@@ -1004,7 +1004,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void ApplyLoggingBlockSettings()
+		private void ApplyLoggingBlockSettings()
 		{
 			ImageComboBoxItem selectedItem = mImageComboLoggingBlock.SelectedItem as ImageComboBoxItem;
 			if ( selectedItem == null )
@@ -1017,33 +1017,33 @@ namespace Vector.CANoe.Multimedia
 			mWindowSettings.LoggingBlockUUID = selectedItem.Value as string;
 		}
 
-				/// <summary>
-				/// Detaching the handler keeps this programmatic change from triggering validation.
-				/// </summary>
-				private void ChangeDestinationPathWithoutEvent( string value )
+		/// <summary>
+		/// Detaching the handler keeps this programmatic change from triggering validation.
+		/// </summary>
+		private void ChangeDestinationPathWithoutEvent( string value )
 		{
 			mPathEditRecordFolder.PathChanged -= mPathEditRecordFolder_PathChanged;
 			mPathEditRecordFolder.Path = value;
 			mPathEditRecordFolder.PathChanged += mPathEditRecordFolder_PathChanged;
 		}
 
-				private void ChangeDestinationFileWithoutEvent( string value )
+		private void ChangeDestinationFileWithoutEvent( string value )
 		{
 			mPathEditRecordFile.PathChanged -= mPathEditRecordFile_PathChanged;
 			mPathEditRecordFile.Path = value;
 			mPathEditRecordFile.PathChanged += mPathEditRecordFile_PathChanged;
 		}
 
-				/// <summary>
-				/// Re-sent whenever the name, recorder or logging block changes, so field codes in
-				/// the file editor resolve against current values.
-				/// </summary>
-				private void UpdateFieldCodes()
+		/// <summary>
+		/// Re-sent whenever the name, recorder or logging block changes, so field codes in
+		/// the file editor resolve against current values.
+		/// </summary>
+		private void UpdateFieldCodes()
 		{
 			mPathEditRecordFile.SetNativeFieldCodeProvider( mWindowSettings.GetFieldCodeProvider() );
 		}
 
-				private void InitializeOnlineVideoSourceComboBoxItems()
+		private void InitializeOnlineVideoSourceComboBoxItems()
 		{
 			mImageComboOnlineVideoSource.Properties.Items.Clear();
 
@@ -1060,7 +1060,7 @@ namespace Vector.CANoe.Multimedia
 			mImageComboOnlineVideoSource.Properties.Items.Add( new VideoSourceComboBoxItem( Resources.MultimediaResources.VideoSourceVideoFile, InputVideoSource.eVideoFile ) );
 		}
 
-				private void InitializeAudioSourceComboBoxItems()
+		private void InitializeAudioSourceComboBoxItems()
 		{
 			mImageComboOnlineAudioSource.Properties.Items.Clear();
 
@@ -1074,7 +1074,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void InitializeCompressorComboBoxItems()
+		private void InitializeCompressorComboBoxItems()
 		{
 			mImageComboCompressor.Properties.Items.Clear();
 
@@ -1088,7 +1088,7 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				private void InitializeLoggingBlockComboBoxItems()
+		private void InitializeLoggingBlockComboBoxItems()
 		{
 			mImageComboLoggingBlock.Properties.Items.Clear();
 
@@ -1109,11 +1109,11 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				/// <summary>
-				/// For combos whose item values are int. When no item matches, the first item is
-				/// selected, which is the 'none' entry in the lists built here.
-				/// </summary>
-				private void SelectComboBoxItemByValue( ImageComboBoxEdit comboBox, int itemValue )
+		/// <summary>
+		/// For combos whose item values are int. When no item matches, the first item is
+		/// selected, which is the 'none' entry in the lists built here.
+		/// </summary>
+		private void SelectComboBoxItemByValue( ImageComboBoxEdit comboBox, int itemValue )
 		{
 			int index = 0;
 			for ( int i = 0; i < comboBox.Properties.Items.Count; i++ )
@@ -1127,11 +1127,11 @@ namespace Vector.CANoe.Multimedia
 			comboBox.SelectedIndex = index;
 		}
 
-				/// <summary>
-				/// Matches with Equals, which suits string values such as logging block UUIDs. Also
-				/// falls back to index 0.
-				/// </summary>
-				private void SelectComboBoxItemByValue( ImageComboBoxEdit comboBox, object itemValue )
+		/// <summary>
+		/// Matches with Equals, which suits string values such as logging block UUIDs. Also
+		/// falls back to index 0.
+		/// </summary>
+		private void SelectComboBoxItemByValue( ImageComboBoxEdit comboBox, object itemValue )
 		{
 			int index = 0;
 			for ( int i = 0; i < comboBox.Properties.Items.Count; i++ )
@@ -1145,12 +1145,12 @@ namespace Vector.CANoe.Multimedia
 			comboBox.SelectedIndex = index;
 		}
 
-				/// <summary>
-				/// Removes devices in place from the dictionaries the caller filled, so a device
-				/// picked by another live window is not offered here. Removing a missing key such
-				/// as -1 does nothing.
-				/// </summary>
-				private void FilterAvailableDevices()
+		/// <summary>
+		/// Removes devices in place from the dictionaries the caller filled, so a device
+		/// picked by another live window is not offered here. Removing a missing key such
+		/// as -1 does nothing.
+		/// </summary>
+		private void FilterAvailableDevices()
 		{
 			// Remove devices that are already used by other windows.
 			foreach ( MultimediaWindowConfig window in mAllWindowSettings.MultimediaWindows )
@@ -1163,12 +1163,12 @@ namespace Vector.CANoe.Multimedia
 			}
 		}
 
-				/// <summary>
-				/// Maps the settings to a single combo value. Non-camera sources use their enum
-				/// value. Cameras use 3 + device index, and the setter reverses this and clears the
-				/// device index (-1) for non-camera sources.
-				/// </summary>
-				private int OnlineSource
+		/// <summary>
+		/// Maps the settings to a single combo value. Non-camera sources use their enum
+		/// value. Cameras use 3 + device index, and the setter reverses this and clears the
+		/// device index (-1) for non-camera sources.
+		/// </summary>
+		private int OnlineSource
 		{
 			get 
 			{
