@@ -50,7 +50,7 @@ namespace Vector.CANoe.Multimedia
             if (progress < 0)
             {
                 progress = 0;
-             }
+            }
 
             // Skips the assignment when the value is unchanged, so repeated reports cause no
             // redraw.

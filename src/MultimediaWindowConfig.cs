@@ -66,7 +66,7 @@ namespace Vector.CANoe.Multimedia
         /// and DestinationFileName.
         /// </summary>
         public MultimediaWindowConfig(IMultimediaConfiguration nativeConfig, string windowName, int windowId, int offset, InputVideoSource onlineVideoSource, int selectedVideoDevice,
-            string onlineSourceFile, string videoDeviceName,  int selectedAudioDevice , bool recorderActive, bool startRecorderAtMeasurementStart, string recorderFolder, string recorderFileName,
+            string onlineSourceFile, string videoDeviceName, int selectedAudioDevice, bool recorderActive, bool startRecorderAtMeasurementStart, string recorderFolder, string recorderFileName,
             uint preTriggerTime, uint postTriggerTime, int selectedCompressor, bool recordWithLoggingBlock, string loggingBlockUUID)
         {
             mNativeConfiguration = nativeConfig;
@@ -144,7 +144,7 @@ namespace Vector.CANoe.Multimedia
         {
             if (mNativeConfiguration != null)
             {
-                mNativeConfiguration.SetCfgDialogVideoDevice(OnlineVideoSource, SelectedVideoDevice,  OnlineSourceFile, deviceChanged, ref configurableVideoDevice, ref configurableVideoStream);
+                mNativeConfiguration.SetCfgDialogVideoDevice(OnlineVideoSource, SelectedVideoDevice, OnlineSourceFile, deviceChanged, ref configurableVideoDevice, ref configurableVideoStream);
             }
         }
 
