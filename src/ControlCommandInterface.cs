@@ -1,10 +1,5 @@
 namespace Vector.CANoe.Multimedia
 {
-    #region Using Directives
-
-
-    #endregion
-
     /// <summary>This enum describes all supported commands of the control panel. They are used by
     /// the control panel to inform the
     /// multimedia window about the recently pushed button.</summary>

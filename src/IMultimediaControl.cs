@@ -1,11 +1,6 @@
 namespace Vector.CANoe.Multimedia
 {
-    #region Using Directives
-
-
-    #endregion
-
-    /// <summary>Interface to mutlimedia control. The configuration control implements this interface.</summary>
+    /// <summary>Interface to multimedia control. The configuration control implements this interface.</summary>
     public interface IMultimediaControl
     {
         /// <summary>Gets or sets multimedia control proxy.</summary>
