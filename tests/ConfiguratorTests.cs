@@ -11,7 +11,7 @@ using Vector.CANoe.Multimedia;
 using Vector.Common.Forms;
 using Xunit;
 
-/// <summary>The configuration dialog (J9 to J16) with the host stand-in's native side.</summary>
+/// <summary>The configuration dialog with the host stand-in's native side.</summary>
 public class ConfiguratorTests : IDisposable
 {
     /// <summary>The temp folder as the code writes folders, with a backslash (MONO_IOMAP maps it).</summary>

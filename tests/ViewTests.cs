@@ -12,7 +12,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The multimedia window (J3 to J8) as the host joins it.</summary>
+/// <summary>The multimedia window as the host joins it.</summary>
 public class ViewTests
 {
     private readonly List<string> mReports = new List<string>();
